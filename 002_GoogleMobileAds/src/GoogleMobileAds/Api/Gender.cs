@@ -1,0 +1,25 @@
+using GoogleMobileAds.Common;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Gender for use with ad targeting.
+    /// </summary>
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown gender.
+        /// </summary>
+        Unknown = 0,
+
+        /// <summary>
+        /// Male gender.
+        /// </summary>
+        Male = 1,
+
+        /// <summary>
+        /// Female gender.
+        /// </summary>
+        Female = 2,
+    }
+}
