@@ -1,4 +1,4 @@
-using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -21,6 +21,7 @@ public abstract class Scene
 		AppController.MeatitemsDone = AppController.itemsDone = 0;
 		GamePlaySound.AudioBegin = false;
 		GameObject camera = new GameObject("Main Camera");
+		Object.DontDestroyOnLoad(camera);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<SoundPoolInit>();
 		camera.AddComponent<GoogleAnalytics>();
@@ -41,6 +42,11 @@ public abstract class Scene
 		sprite.AddComponent<SpriteRenderer>().size = new Vector2(size, size);
 		sprite.AddComponent<BoxCollider2D>().size = new Vector2(size, size);
 		return sprite;
+	}
+
+	protected static GameObject[] Objects(string name, int count)
+	{
+		return Enumerable.Range(0, count).Select(i => new GameObject(name + " " + i)).ToArray();
 	}
 
 	protected static void Touch(float x, float y, TouchPhase phase)
