@@ -108,8 +108,15 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject camera = Engine.scene.Find(gameObject => gameObject.activeSelf && gameObject.GetComponent<Camera>() != null);
-				return camera == null ? null : camera.GetComponent<Camera>();
+				foreach (GameObject gameObject in Engine.scene)
+				{
+					Camera camera = gameObject.GetComponent<Camera>();
+					if (gameObject.activeSelf && camera != null)
+					{
+						return camera;
+					}
+				}
+				return null;
 			}
 		}
 
