@@ -31,7 +31,7 @@ public static class Program
 				Console.WriteLine("can't read: " + line);
 				continue;
 			}
-			// The finger is off the screen again for one more frame, where a new level wakes up.
+			// The finger is off the screen again for one more frame, where a new level starts.
 			Input.ClearTouches();
 			Engine.RunFrame(FrameTime);
 			Report();

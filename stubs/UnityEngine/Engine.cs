@@ -21,11 +21,12 @@ namespace UnityEngine
 		/// <summary>
 		/// Every enabled script of a live, active object gets Awake once (all Awakes before the
 		/// Starts), Start once, then Update each frame; then coroutines resume; then a pending
-		/// LoadLevel takes place.
+		/// LoadLevel takes place, and the new level's scripts get Awake in the same frame.
 		/// </summary>
 		public static void RunFrame(float seconds)
 		{
-			ForEachScript(script => { if (!script.awoken) { script.awoken = true; Send(script, "Awake"); } });
+			System.Action<MonoBehaviour> awake = script => { if (!script.awoken) { script.awoken = true; Send(script, "Awake"); } };
+			ForEachScript(awake);
 			ForEachScript(script => { if (!script.started) { script.started = true; Send(script, "Start"); } });
 			ForEachScript(script => { if (script.started) Send(script, "Update"); });
 			foreach (Routine routine in routines.ToArray())
@@ -56,6 +57,7 @@ namespace UnityEngine
 				if (Application.levelLoader != null)
 				{
 					Application.levelLoader(level);
+					ForEachScript(awake);
 				}
 			}
 			Input.EndFrame();
