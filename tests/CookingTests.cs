@@ -171,6 +171,11 @@ public class CookingTests : Scene
 		Drag(-6f, -5f, 5f, -5f);
 		Assert.Equal(-6f, ingredients[0].transform.position.x);
 		Assert.True(ingredients[1].collider2D.enabled);
+		// Dragging the butter turns the other ingredients' colliders off, not its own.
+		Touch(-6f, 3f, TouchPhase.Began);
+		Assert.True(ingredients[4].collider2D.enabled && !ingredients[3].collider2D.enabled);
+		Touch(5f, 3f, TouchPhase.Ended);
+		Input.ClearTouches();
 		for (int i = 0; i < 6; i++)
 		{
 			Vector3 from = ingredients[i].transform.position;

@@ -70,7 +70,7 @@ public class ServingTests : Scene
 		SelectPatty patty = sounds.AddComponent<SelectPatty>();
 		MeatAnimControl meat = sounds.AddComponent<MeatAnimControl>();
 		AnimControl control = sounds.AddComponent<AnimControl>();
-		foreach (Action start in new Action[] { anim.StartSound, next.PlaySound, patty.PlaySound, sounds.AddComponent<c>().soundplay, meat.soundplay })
+		foreach (Action start in new Action[] { anim.StartSound, next.PlaySound, patty.PlaySound, sounds.AddComponent<c>().soundplay, meat.soundplay, control.playSound })
 		{
 			AppController.isSound = true;
 			start();
@@ -80,8 +80,6 @@ public class ServingTests : Scene
 			start();
 			Assert.False(audio.isPlaying);
 		}
-		control.playSound();
-		Assert.True(audio.isPlaying);
 		foreach (Action stop in new Action[] { anim.StopSound, next.StopSound, patty.StopSound, control.stopSound })
 		{
 			audio.Play();

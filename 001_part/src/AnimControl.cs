@@ -8,7 +8,10 @@ public class AnimControl : MonoBehaviour
 	/// </summary>
 	public virtual void playSound()
 	{
-		audio.Play();
+		if (AppController.isSound)
+		{
+			audio.Play();
+		}
 	}
 
 	public virtual void stopSound()

@@ -126,7 +126,7 @@ public class IngredientDrag : MonoBehaviour
 						egg.collider2D.enabled = false;
 						pepper.collider2D.enabled = false;
 						salt.collider2D.enabled = false;
-						butter.collider2D.enabled = false;
+						floor.collider2D.enabled = false;
 						milk.collider2D.enabled = false;
 					}
 				}
