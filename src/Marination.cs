@@ -107,7 +107,8 @@ public class Marination : MonoBehaviour
 							// ItemsInBowls is indexed by btnType. Entry 0 is egg, 1 is pepper and
 							// 2 is salt.
 							ItemsInBowls[btnType].SetActive(true);
-							// When itemsDone reaches 3, c.AnimControl starts the whisking step.
+							// When itemsDone reaches 3, MarinationAnimControl.AnimControl starts the whisking
+							// step.
 							AppController.itemsDone++;
 							if (AppController.isSound)
 							{

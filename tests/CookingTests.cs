@@ -36,7 +36,7 @@ public class CookingTests : Scene
 		beat.beater = beater;
 		beat.meat = beat.AnimObject = marinated;
 		beat.MarinationItems = inBowl;
-		c events = new GameObject("events").AddComponent<c>();
+		MarinationAnimControl events = new GameObject("events").AddComponent<MarinationAnimControl>();
 		events.Beater = beater;
 		events.MarinatedBowl = marinated;
 		events.EmptyBowl = bowl;
@@ -95,7 +95,7 @@ public class CookingTests : Scene
 		GameObject[] machine = Objects("Machine", 4); // idle meat, mincing meat, minced meat, idle button
 		machine[1].SetActive(false);
 		machine[2].SetActive(false);
-		f load = meat.AddComponent<f>();
+		MeatDrag load = meat.AddComponent<MeatDrag>();
 		load.Meat = meat;
 		load.MachineTop = top;
 		load.MeatInMachine = Hidden(new GameObject("MeatInMachine"));

@@ -70,7 +70,7 @@ public class ServingTests : Scene
 		SelectPatty patty = sounds.AddComponent<SelectPatty>();
 		MeatAnimControl meat = sounds.AddComponent<MeatAnimControl>();
 		AnimControl control = sounds.AddComponent<AnimControl>();
-		foreach (Action start in new Action[] { anim.StartSound, next.PlaySound, patty.PlaySound, sounds.AddComponent<c>().soundplay, meat.soundplay, control.playSound })
+		foreach (Action start in new Action[] { anim.StartSound, next.PlaySound, patty.PlaySound, sounds.AddComponent<MarinationAnimControl>().soundplay, meat.soundplay, control.playSound })
 		{
 			AppController.isSound = true;
 			start();

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Drags meat onto the machine top. A hit loads the machine and enables the start button.
 /// </summary>
 [System.Serializable]
-public class f : MonoBehaviour
+public class MeatDrag : MonoBehaviour
 {
 	private bool detected;
 	private bool insideTableItem;

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Its methods drive the marination step, apparently called from animation events.
 /// </summary>
 [System.Serializable]
-public class c : MonoBehaviour
+public class MarinationAnimControl : MonoBehaviour
 {
 	public GameObject Beater;
 	public GameObject MarinatedBowl;
