@@ -27,10 +27,10 @@ public class ActivateScroller : MonoBehaviour
 		// is not cleared until a later single touch ends or is cancelled.
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			// detected allows one action per touch. It is cleared only when that touch ends.
-			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(vector2))
+			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(touchPos))
 			{
 				if (btnType == 0)
 				{

@@ -17,13 +17,13 @@ public class BackToMain : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			// detected is set for any touch that begins anywhere, not only on this button. That
 			// blocks other taps until the touch ends.
 			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected)
 			{
-				if (collider2D == Physics2D.OverlapPoint(vector2) && btnType == 1)
+				if (collider2D == Physics2D.OverlapPoint(touchPos) && btnType == 1)
 				{
 					if (AppController.isSound)
 					{

@@ -35,11 +35,11 @@ public class Beater : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			// The offset keeps the grab point under the finger instead of snapping the whisk's
 			// centre to it.
-			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(vector2))
+			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(touchPos))
 			{
 				if (AppController.isSound)
 				{
@@ -49,22 +49,20 @@ public class Beater : MonoBehaviour
 						false
 					});
 				}
-				offset = new Vector2(transform.position.x - vector2.x, transform.position.y - vector2.y);
+				offset = new Vector2(transform.position.x - touchPos.x, transform.position.y - touchPos.y);
 				detected = true;
 			}
 			if (detected)
 			{
 				// z is preserved so draw order does not change while dragging.
-				transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+				transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 				if (gameObject.renderer.bounds.Intersects(meat.renderer.bounds))
 				{
 					// Once the whisk overlaps, the three loose ingredients are hidden for good. It
 					// expects at least three MarinationItems.
-					int num = 0;
-					while (num < 3)
+					for (int i = 0; i < 3; i++)
 					{
-						MarinationItems[num].SetActive(false);
-						num++;
+						MarinationItems[i].SetActive(false);
 					}
 					anim.speed = 1f;
 					// The isPlaying check stops Play from restarting the clip on every frame of

@@ -34,26 +34,24 @@ public class MachineBeater : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			// Six is the required MeatitemsDone count before the beater can be grabbed at all.
-			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(vector2) && AppController.MeatitemsDone == 6)
+			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(touchPos) && AppController.MeatitemsDone == 6)
 			{
-				offset = new Vector2(transform.position.x - vector2.x, transform.position.y - vector2.y);
+				offset = new Vector2(transform.position.x - touchPos.x, transform.position.y - touchPos.y);
 				detected = true;
 			}
 			if (detected)
 			{
-				transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+				transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 				if (gameObject.renderer.bounds.Intersects(Bowl.renderer.bounds))
 				{
-					int num = 0;
 					// It needs at least six MarinationItems. All are hidden once the beater
 					// overlaps the bowl.
-					while (num < 6)
+					for (int i = 0; i < 6; i++)
 					{
-						MarinationItems[num].SetActive(false);
-						num++;
+						MarinationItems[i].SetActive(false);
 					}
 					if (!audio.isPlaying && AppController.isSound)
 					{

@@ -39,9 +39,9 @@ public class Marination : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
-			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(vector2))
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
+			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(touchPos))
 			{
 				if (AppController.isSound)
 				{
@@ -51,7 +51,7 @@ public class Marination : MonoBehaviour
 						false
 					});
 				}
-				offset = new Vector2(transform.position.x - vector2.x, transform.position.y - vector2.y);
+				offset = new Vector2(transform.position.x - touchPos.x, transform.position.y - touchPos.y);
 				detected = true;
 			}
 			if (detected)
@@ -61,7 +61,7 @@ public class Marination : MonoBehaviour
 				// so it normally matches its own object.
 				if (btnType == 0)
 				{
-					transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+					transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 					if (gameObject.renderer.bounds.Intersects(egg.renderer.bounds))
 					{
 						pepper.collider2D.enabled = false;
@@ -72,7 +72,7 @@ public class Marination : MonoBehaviour
 				{
 					if (btnType == 1)
 					{
-						transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+						transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 						if (gameObject.renderer.bounds.Intersects(pepper.renderer.bounds))
 						{
 							salt.collider2D.enabled = false;
@@ -83,7 +83,7 @@ public class Marination : MonoBehaviour
 					{
 						if (btnType == 2)
 						{
-							transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+							transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 							if (gameObject.renderer.bounds.Intersects(salt.renderer.bounds))
 							{
 								egg.collider2D.enabled = false;

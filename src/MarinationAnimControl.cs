@@ -62,12 +62,10 @@ public class MarinationAnimControl : MonoBehaviour
 
 	public virtual void deActivate()
 	{
-		int num = 0;
-		while (num < 3)
+		for (int i = 0; i < 3; i++)
 		{
 			// Uses 3D colliders, not collider2D. It needs at least three MarinationItems.
-			MarinationItems[num].collider.enabled = true;
-			num++;
+			MarinationItems[i].collider.enabled = true;
 		}
 	}
 

@@ -34,10 +34,10 @@ public class MeatDrag : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
-			Vector3 vector = Camera.main.ScreenToWorldPoint((Vector3)Input.GetTouch(0).position);
-			Vector2 vector2 = new Vector2(vector.x, vector.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			// Grabbing the meat is not gated on any earlier step.
-			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(vector2))
+			if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(touchPos))
 			{
 				if (AppController.isSound)
 				{
@@ -47,12 +47,12 @@ public class MeatDrag : MonoBehaviour
 						false
 					});
 				}
-				offset = new Vector2(transform.position.x - vector2.x, transform.position.y - vector2.y);
+				offset = new Vector2(transform.position.x - touchPos.x, transform.position.y - touchPos.y);
 				detected = true;
 			}
 			if (detected)
 			{
-				transform.position = new Vector3(vector2.x + offset.x, vector2.y + offset.y, transform.position.z);
+				transform.position = new Vector3(touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
 				// This branch is empty, so overlapping Meat during the drag has no effect.
 				if (gameObject.renderer.bounds.Intersects(Meat.renderer.bounds))
 				{
