@@ -10,8 +10,8 @@ public class MeatDrag : MonoBehaviour
 	private bool insideTableItem;
 	private Vector3 initialPosition;
 	private Vector2 offset;
-	private SpriteRenderer tableItemSpriteRenderer;
-	private SpriteRenderer tableItemShadowSpriteRenderer;
+	private SpriteRenderer meatSpriteRenderer;
+	private SpriteRenderer machineTopSpriteRenderer;
 	public GameObject Meat;
 	public GameObject MachineTop;
 	public GameObject MeatInMachine;
@@ -21,8 +21,8 @@ public class MeatDrag : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		tableItemSpriteRenderer = (SpriteRenderer)Meat.GetComponent(typeof(SpriteRenderer));
-		tableItemShadowSpriteRenderer = (SpriteRenderer)MachineTop.GetComponent(typeof(SpriteRenderer));
+		meatSpriteRenderer = (SpriteRenderer)Meat.GetComponent(typeof(SpriteRenderer));
+		machineTopSpriteRenderer = (SpriteRenderer)MachineTop.GetComponent(typeof(SpriteRenderer));
 	}
 
 	public virtual void Start()
