@@ -17,8 +17,6 @@ public class Back : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Stands in for true so the comparison reads as a plain activeInHierarchy check.
-		bool flag = true;
 		if (Input.touchCount == 1)
 		{
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
@@ -35,7 +33,7 @@ public class Back : MonoBehaviour
 						false
 					});
 				}
-				if (btnType == 0 && Scene2.activeInHierarchy == flag)
+				if (btnType == 0 && Scene2.activeInHierarchy)
 				{
 					Scene2.SetActive(false);
 					Scene1.SetActive(true);

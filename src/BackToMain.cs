@@ -35,11 +35,11 @@ public class BackToMain : MonoBehaviour
 					}
 					// A persistent object named GamePlay is destroyed here. Its AudioBegin flag is
 					// cleared first, so the next scene can start its audio again.
-					GameObject gameObject = GameObject.Find("GamePlay");
-					if ((bool)gameObject)
+					GameObject gamePlay = GameObject.Find("GamePlay");
+					if (gamePlay)
 					{
 						GamePlaySound.AudioBegin = false;
-						Destroy(gameObject);
+						Destroy(gamePlay);
 					}
 					// These counters and flags are static, so they outlive the scene load and must
 					// be zeroed by hand.

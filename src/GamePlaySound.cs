@@ -15,7 +15,7 @@ public class GamePlaySound : MonoBehaviour
 		if(!AudioBegin) 
 		{
 			DontDestroyOnLoad(gameObject);
-			SoundSource = gameObject.AddComponent<AudioSource>() as AudioSource;
+			SoundSource = gameObject.AddComponent<AudioSource>();
 			SoundSource.loop = true;
 			SoundSource.clip = SoundClip;
 			SoundSource.volume = 0.7f;

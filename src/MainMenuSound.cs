@@ -12,7 +12,7 @@ public class MainMenuSound : MonoBehaviour
 		// before.
 		AppController.isMusic = true;
 		 AppController.isSound = true;
-			SoundSource = gameObject.AddComponent<AudioSource>() as AudioSource;
+			SoundSource = gameObject.AddComponent<AudioSource>();
 			SoundSource.loop = true;
 			SoundSource.clip = SoundClip;
 			if(AppController.isSound)

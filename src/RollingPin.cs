@@ -26,7 +26,7 @@ public class RollingPin : MonoBehaviour
 			
 			if(Input.GetTouch(0).phase == TouchPhase.Began)
 			{
-				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && !detected && !detected)
+				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && !detected)
 				{
 					offset = new Vector2(transform.position.x - touchPos.x, transform.position.y - touchPos.y);
 					detected = true;

@@ -40,7 +40,6 @@ public class SelectPatty : MonoBehaviour {
 			// other scripts read the touch position directly.
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			Vector2 touchPos = new Vector2(wp.x,wp.y);
-			bool tamp = true;
 
 			// detected makes one touch fire at most once, until that touch ends or is cancelled.
 			if(Input.GetTouch(0).phase == TouchPhase.Began && detected == false && collider2D == Physics2D.OverlapPoint(touchPos)){
@@ -111,19 +110,19 @@ public class SelectPatty : MonoBehaviour {
 						
 						// Resumes the animator of whichever patty is active; exactly one is active
 						// after a pick.
-						if(patty[0].activeInHierarchy == tamp){
+						if(patty[0].activeInHierarchy){
 							anim = patty[0].GetComponent(typeof(Animator)) as Animator;
 							anim.speed = 1;
 						}
-						else if(patty[1].activeInHierarchy == tamp){
+						else if(patty[1].activeInHierarchy){
 							anim = patty[1].GetComponent(typeof(Animator)) as Animator;
 							anim.speed = 1;
 						}
-						else if(patty[2].activeInHierarchy == tamp){
+						else if(patty[2].activeInHierarchy){
 							anim = patty[2].GetComponent(typeof(Animator)) as Animator;
 							anim.speed = 1;
 						}
-						else if(patty[3].activeInHierarchy == tamp){
+						else if(patty[3].activeInHierarchy){
 							anim = patty[3].GetComponent(typeof(Animator)) as Animator;
 							anim.speed = 1;
 						}

@@ -20,19 +20,18 @@ public class SelectionNext : MonoBehaviour {
 		if(Input.touchCount == 1){
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
 			Vector2 touchPos = new Vector2(wp.x,wp.y);
-			bool tamp = true;
 			
 			// Scene changes happen only when the expected scene is active, so a tap on a hidden or
 			// stale button does nothing.
 			if(Input.GetTouch(0).phase == TouchPhase.Began && detected == false && collider2D == Physics2D.OverlapPoint(touchPos)){
 				if(btnType == 0){
-					if(Scene1.activeInHierarchy == tamp){
+					if(Scene1.activeInHierarchy){
 						Scene1.SetActive(false);
 						Scene2.SetActive(true);
 					}
 				}
 				else if(btnType == 1){
-					if(Scene2.activeInHierarchy == tamp){
+					if(Scene2.activeInHierarchy){
 						GoogleAnalytics.GAActivity.Call("generateGAEvent","UX","touch","Eat",null);
 						Scene1.SetActive(false);
 						Scene2.SetActive(false);

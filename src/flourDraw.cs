@@ -28,7 +28,7 @@ public class flourDraw : MonoBehaviour
 			
 			if(Input.GetTouch(0).phase == TouchPhase.Began)
 			{
-				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && !detected && !detected)
+				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && !detected)
 				{
 					// The click plays as the flour is picked up.
 					if(AppController.isSound)
