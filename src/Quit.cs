@@ -11,8 +11,8 @@ public class Quit : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// -1 keeps the screen awake, as in bgMultiRes.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen awake, as in bgMultiRes.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void Update()

@@ -5,8 +5,8 @@ public class bgMultiRes : MonoBehaviour
 {
 	public virtual void Awake()
 	{
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen on during play.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen on during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void Start()

@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine's Application, Screen, WaitForSeconds and RequireComponent, not
-// Unity's own code. LoadLevel takes place at the end of the frame, where the level loader that the
-// host sets builds the new level; Quit only records that the game asked to quit.
+// Stand-in for the Unity engine's Application, Screen, SleepTimeout, WaitForSeconds and
+// RequireComponent, not Unity's own code. LoadLevel takes place at the end of the frame, where the
+// level loader that the host sets builds the new level; Quit only records that the game asked to quit.
 using System;
 
 namespace UnityEngine
@@ -30,6 +30,11 @@ namespace UnityEngine
 	{
 		// -2 is the system's own setting, as on a phone before the game sets it.
 		public static int sleepTimeout = -2;
+	}
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
 	}
 
 	public class WaitForSeconds
